@@ -49,7 +49,7 @@ namespace Norlebex.TelviTro.GradientStyle.UiResources.Defaults
 
             var element = values[0] as FrameworkElement;
 
-            if (element == null || values.Length < 2)
+            if (element == null || values.Length < 2 || !(values[1] is IndicatorType) || (values.Length > 2 && !(values[2] is bool)))
             {
                 return DependencyProperty.UnsetValue;
             }
